@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.InteropServices;
+
+using InteropStl;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+ /// <summary>
+ /// Adds no constructors or state; only layers the dispose chain over the content node wrapper.
+ /// </summary>
+ internal class LightNodeProxy : ContentNodeProxy
+   {
+     
+
+
+private void ReleaseAndSuppressFinalize()
+     {
+       ReleaseUnmanagedResources(true);
+
+       GC.SuppressFinalize((object)this);
+     }
+
+ private void ReleaseOnFinalize()
+     {
+       ReleaseUnmanagedResources(false);
+
+     }
+
+
+
+  
+         internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+     {
+ }
+
+    /// <summary>
+    /// The finally blocks keep the chain intact, so the content node base always gets Dispose.
+    /// </summary>
+    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+     {
+       if (A_0)
+       {
+         try
+         {
+           ReleaseAndSuppressFinalize();
+         }
+         finally
+         {
+           base.Dispose(true);
+         }
+       }
+       else
+       {
+         try
+         {
+           ReleaseUnmanagedResources(false);
+         }
+         finally
+         {
+           base.Dispose(false);
+         }
+       }
+     }
+   }
+ }
