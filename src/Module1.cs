@@ -129,7 +129,7 @@ internal partial class Module1
         if (*((long*)nativeObj) == 0)
             managedObj = null;
         else
-            WrapCameraInfo(nativeObj, ref managedObj);
+            ToManagedCameraInfo(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ConvertTransformFromNative(TransformHandle* nativeObj, ref global::Autodesk.Revit.Proxy.DB.TransformProxy managedObj)
@@ -190,10 +190,10 @@ internal partial class Module1
     /// native and managed enums must stay identical, or alignments map to the wrong member.
     /// </summary>
     internal static unsafe void ConvertHorizontalTextAlignmentFromNative(HorizontalTextAlignment.Enum* nativeObj, ref global::Autodesk.Revit.Proxy.DB.HorizontalTextAlignmentProxy managedObj)
-        => managedObj = (global::Autodesk.Revit.Proxy.DB.HorizontalTextAlignmentProxy)*((int*)nativeObj);
+        => managedObj = (global::Autodesk.Revit.Proxy.DB.HorizontalTextAlignmentProxy)(*((int*)nativeObj));
 
     internal static unsafe void ConvertVerticalTextAlignmentFromNative(VerticalTextAlignment.Enum* nativeObj, ref global::Autodesk.Revit.Proxy.DB.VerticalTextAlignmentProxy managedObj)
-        => managedObj = (global::Autodesk.Revit.Proxy.DB.VerticalTextAlignmentProxy)*((int*)nativeObj);
+        => managedObj = (global::Autodesk.Revit.Proxy.DB.VerticalTextAlignmentProxy)(*((int*)nativeObj));
 
     internal static unsafe void ConvertFormattedTextFromNative(FormattedTextHandle* nativeObj, ref global::Autodesk.Revit.Proxy.DB.FormattedTextProxy managedObj)
     {
@@ -620,7 +620,7 @@ internal partial class Module1
     /// matching values.
     /// </summary>
     internal static unsafe void ConvertDisplayStyleFromNative(DisplayStyle.Enum* nativeObj, ref global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy managedObj, _api_proxytype_tag_enum proxyTypeTag)
-        => managedObj = (global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy)*((int*)nativeObj);
+        => managedObj = (global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy)(*((int*)nativeObj));
 
     internal static unsafe void ConvertDisplayStyleToNative(ref global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy managedObj, DisplayStyle.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum proxyTypeTag)
         => *((int*)nativeObj) = (int)managedObj;
@@ -703,7 +703,7 @@ internal partial class Module1
         => ViewNodeToNative(managedObj, nativeObj, convParam);
 
     internal static unsafe void ConvertRenderNodeActionFromNative(RenderNodeAction.Enum* nativeObj, ref global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy managedObj, _api_proxytype_tag_enum proxyTypeTag)
-        => managedObj = (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)*((int*)nativeObj);
+        => managedObj = (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(*((int*)nativeObj));
 
     internal static unsafe void ConvertInstanceNodeToNative(ref global::Autodesk.Revit.Proxy.DB.InstanceNodeProxy managedObj, InstanceNode** nativeObj, ManagedProxyToNativeParameter convParam,
         _api_proxytype_tag_refclass proxyTypeTag)

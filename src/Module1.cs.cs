@@ -31,7 +31,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsSubelement();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsSubelement();
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsSurface();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsSurface();
     }
 
     /// <summary>
@@ -85,7 +85,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsFaceEdgeNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsFaceEdgeNode();
     }
 
     internal static unsafe object FaceEdgeNodeProxy_FaceEdgeNode_Creator(FaceEdgeNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy(pNativeObj, owned);
@@ -108,7 +108,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsFaceSilhouetteNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsFaceSilhouetteNode();
     }
 
     internal static unsafe object FaceSilhouetteNodeProxy_FaceSilhouetteNode_Creator(FaceSilhouetteNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy(pNativeObj, owned);
@@ -131,7 +131,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsInstanceNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsInstanceNode();
     }
 
     internal static unsafe void LightNodeToNative(Autodesk.Revit.Proxy.DB.LightNodeProxy managedObj, LightNode** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -150,7 +150,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsLightNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsLightNode();
     }
 
     /// <summary>
@@ -185,7 +185,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsLineSegment();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsLineSegment();
     }
 
     internal static unsafe void LinkNodeToNative(Autodesk.Revit.Proxy.DB.LinkNodeProxy managedObj, LinkNode** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -204,7 +204,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsLinkNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsLinkNode();
     }
 
     internal static unsafe void PointNodeToNative(Autodesk.Revit.Proxy.DB.PointNodeProxy managedObj, PointNode** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -223,7 +223,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsPointNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsPointNode();
     }
 
     internal static unsafe void PolylineNodeToNative(Autodesk.Revit.Proxy.DB.PolylineNodeProxy managedObj, PolylineNode** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -242,7 +242,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsPolylineNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsPolylineNode();
     }
 
     /// <summary>
@@ -273,7 +273,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsPolylineSegments();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsPolylineSegments();
     }
 
     /// <summary>
@@ -296,7 +296,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsPolymeshTopology();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsPolymeshTopology();
     }
 
     internal static unsafe void RPCNodeToNative(Autodesk.Revit.Proxy.DB.RPCNodeProxy managedObj, RPCNode** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -315,7 +315,7 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsRPCNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsRPCNode();
     }
 
     internal static unsafe void SolidNodeToNative(Autodesk.Revit.Proxy.DB.SolidNodeProxy managedObj, SolidNode** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -334,14 +334,14 @@ internal partial class Module1
             }
         }
         else
-            *(long*)nativeObj = managedObj.getNativeObjectAsSolidNode();
+            *(long*)nativeObj = (long)managedObj.getNativeObjectAsSolidNode();
     }
 
     /// <summary>
     /// The shared handle pointer is reinterpreted as the other handle type before release. Both are
     /// passed by address only.
     /// </summary>
-    internal static unsafe void ReleaseStdHandle(std.StdSharedHandle* handle) => haw((std.ArvHandle*)handle);
+    internal static unsafe void ReleaseStdHandle(std.StdSharedHandle* handle) => DisposeArvHandle((std.ArvHandle*)handle);
 
     internal static unsafe void ReleaseInvalidExternalObject(InvalidExternalObjectException* exception) => hne((ApplicationException*)exception);
 
@@ -493,7 +493,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteCameraInfo(CameraInfo* target, uint flags)
     {
-        hqf(target);
+        DestructCameraInfo(target);
         if (((int)flags & 1) != 0)
             delete((void*)target, 40UL);
         return (void*)target;
@@ -535,7 +535,7 @@ internal partial class Module1
       ADocument** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        gfr(managedObj, nativeObj, convParam);
+        DocumentToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ExportContextBaseToNative(
@@ -583,7 +583,7 @@ internal partial class Module1
       DBView** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        ggt(managedObj, nativeObj, convParam);
+        ViewToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ElementIdListToNative(
@@ -605,10 +605,10 @@ internal partial class Module1
       ElementId* nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        ggv(managedObj, nativeObj, convParam);
+        ElementIdToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void GuidFromNative(GUIDvalue* nativeObj, ref Guid managedObj) => gho(nativeObj, ref managedObj);
+    internal static unsafe void GuidFromNative(GUIDvalue* nativeObj, ref Guid managedObj) => CopyGuidFromNative(nativeObj, ref managedObj);
 
     /// <summary>
     /// The by-ref form only forwards to SubelementToNative, so it keeps the same null rules and
@@ -641,7 +641,7 @@ internal partial class Module1
         if (*(long*)nativeObj == 0L)
             managedObj = (Autodesk.Revit.Proxy.DB.NurbsSurfaceDataProxy)null;
         else
-            ghp(nativeObj, ref managedObj);
+            WrapNurbsSurfaceData(nativeObj, ref managedObj);
     }
 
     internal static unsafe void StringToNative(
@@ -649,10 +649,10 @@ internal partial class Module1
       AString* nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        ggx(managedObj, nativeObj, convParam);
+        StringToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ViewNodeFromNative(ViewNode* nativeObj, ref Autodesk.Revit.Proxy.DB.ViewNodeProxy managedObj) => gjh(nativeObj, ref managedObj);
+    internal static unsafe void ViewNodeFromNative(ViewNode* nativeObj, ref Autodesk.Revit.Proxy.DB.ViewNodeProxy managedObj) => WrapViewNode(nativeObj, ref managedObj);
 
     /// <summary>
     /// Writes the enum as a raw integer, so any value the proxy enum holds is passed to native code
@@ -681,25 +681,25 @@ internal partial class Module1
       InstanceNode* nativeObj,
       ref Autodesk.Revit.Proxy.DB.InstanceNodeProxy managedObj)
     {
-        gij(nativeObj, ref managedObj);
+        WrapInstanceNode(nativeObj, ref managedObj);
     }
 
-    internal static unsafe void LinkNodeFromNative(LinkNode* nativeObj, ref Autodesk.Revit.Proxy.DB.LinkNodeProxy managedObj) => gip(nativeObj, ref managedObj);
+    internal static unsafe void LinkNodeFromNative(LinkNode* nativeObj, ref Autodesk.Revit.Proxy.DB.LinkNodeProxy managedObj) => WrapLinkNode(nativeObj, ref managedObj);
 
-    internal static unsafe void FaceNodeFromNative(FaceNode* nativeObj, ref Autodesk.Revit.Proxy.DB.FaceNodeProxy managedObj) => ghz(nativeObj, ref managedObj);
+    internal static unsafe void FaceNodeFromNative(FaceNode* nativeObj, ref Autodesk.Revit.Proxy.DB.FaceNodeProxy managedObj) => WrapFaceNode(nativeObj, ref managedObj);
 
-    internal static unsafe void RPCNodeFromNative(RPCNode* nativeObj, ref Autodesk.Revit.Proxy.DB.RPCNodeProxy managedObj) => gjb(nativeObj, ref managedObj);
+    internal static unsafe void RPCNodeFromNative(RPCNode* nativeObj, ref Autodesk.Revit.Proxy.DB.RPCNodeProxy managedObj) => WrapRpcNode(nativeObj, ref managedObj);
 
-    internal static unsafe void LightNodeFromNative(LightNode* nativeObj, ref Autodesk.Revit.Proxy.DB.LightNodeProxy managedObj) => gil(nativeObj, ref managedObj);
+    internal static unsafe void LightNodeFromNative(LightNode* nativeObj, ref Autodesk.Revit.Proxy.DB.LightNodeProxy managedObj) => WrapLightNode(nativeObj, ref managedObj);
 
-    internal static unsafe void MaterialNodeFromNative(MaterialNode* nativeObj, ref Autodesk.Revit.Proxy.DB.MaterialNodeProxy managedObj) => gir(nativeObj, ref managedObj);
+    internal static unsafe void MaterialNodeFromNative(MaterialNode* nativeObj, ref Autodesk.Revit.Proxy.DB.MaterialNodeProxy managedObj) => WrapMaterialNode(nativeObj, ref managedObj);
 
     internal static unsafe void ViewNodeToNativeRef(
       ref Autodesk.Revit.Proxy.DB.ViewNodeProxy managedObj,
       ViewNode** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        gji(managedObj, nativeObj, convParam);
+        ViewNodeToNative(managedObj, nativeObj, convParam);
     }
 
     /// <summary>
@@ -734,6 +734,6 @@ internal partial class Module1
       FaceNode** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        gia(managedObj, nativeObj, convParam);
+        FaceNodeToNative(managedObj, nativeObj, convParam);
     }
 }

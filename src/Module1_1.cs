@@ -131,7 +131,7 @@ internal partial class Module1
         if (bstr != 0UL)
         {
             uint byteLength = SysStringByteLen(bstr);
-            return SysAllocStringByteLen(*(long*)self, byteLength);
+            return SysAllocStringByteLen((sbyte*)*(long*)self, byteLength);
         }
         return SysAllocStringByteLen(null, 0);
     }
@@ -243,7 +243,7 @@ internal partial class Module1
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static NativeCopyable* Assign(NativeCopyable* self, NativeCopyable* other)
+    internal unsafe static std.NativeCopyable* Assign(std.NativeCopyable* self, std.NativeCopyable* other)
     {
         return self;
     }
@@ -1371,7 +1371,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void AStringToManaged(AString* nativeObj, ref string managedObj)
     {
-        managedObj = new string(hyb(nativeObj));
+        managedObj = new string(GetAStringChars(nativeObj));
     }
 
     /// <summary>

@@ -18,6 +18,11 @@ namespace Autodesk.Revit.Proxy.DB
          internal unsafe ElementNodeProxy(ElementNode * @object) : base((RenderNode*) @object)
      {
  }
+
+         internal unsafe ElementNode* getNativeObjectAsElementNode()
+     {
+       return (ElementNode*)getNativeObject();
+ }
  
 
 

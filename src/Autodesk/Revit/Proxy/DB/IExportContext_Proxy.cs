@@ -89,4 +89,10 @@ namespace Autodesk.Revit.Proxy.DB {
 
     void OnSolidEnd(Autodesk.Revit.Proxy.DB.SolidNodeProxy node);
   }
+
+  /// <summary>
+  /// A photo render context takes the base export hooks and adds none of its own.
+  /// </summary>
+  internal interface IPhotoRenderContextBase : IExportContextBase, global::ProxyInterfaceBase {
+  }
 }

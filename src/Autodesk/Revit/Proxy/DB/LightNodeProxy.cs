@@ -11,6 +11,19 @@ namespace Autodesk.Revit.Proxy.DB
  internal class LightNodeProxy : ContentNodeProxy
    {
      
+     internal unsafe LightNodeProxy(LightNode * @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((ContentNode*) @object, owned)
+     {
+ }
+ 
+         internal unsafe LightNodeProxy(LightNode * @object) : base((ContentNode*) @object)
+     {
+ }
+
+         internal unsafe LightNode* getNativeObjectAsLightNode()
+     {
+       return (LightNode*)getNativeObject();
+ }
+     
 
 
 private void ReleaseAndSuppressFinalize()

@@ -18,6 +18,11 @@ namespace Autodesk.Revit.Proxy.DB
          internal unsafe MaterialNodeProxy(MaterialNode * @object) : base((RenderNode*) @object)
      {
  }
+
+         internal unsafe MaterialNode* getNativeObjectAsMaterialNode()
+     {
+       return (MaterialNode*)getNativeObject();
+ }
  
 
 

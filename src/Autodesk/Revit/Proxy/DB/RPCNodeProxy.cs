@@ -11,6 +11,19 @@ namespace Autodesk.Revit.Proxy.DB
  internal class RPCNodeProxy : ContentNodeProxy
    {
      
+     internal unsafe RPCNodeProxy(RPCNode * @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((ContentNode*) @object, owned)
+     {
+ }
+ 
+         internal unsafe RPCNodeProxy(RPCNode * @object) : base((ContentNode*) @object)
+     {
+ }
+
+         internal unsafe RPCNode* getNativeObjectAsRPCNode()
+     {
+       return (RPCNode*)getNativeObject();
+ }
+     
 
 
 private void ReleaseAndSuppressFinalize()

@@ -19,6 +19,11 @@ namespace Autodesk.Revit.Proxy.DB
          internal unsafe TextNodeProxy(TextNode * @object) : base((RenderNode*) @object)
      {
  }
+
+         internal unsafe TextNode* getNativeObjectAsTextNode()
+     {
+       return (TextNode*)getNativeObject();
+ }
  
 
 

@@ -326,6 +326,11 @@ namespace Autodesk.Revit.Proxy.DB
 		{
 		}
 
+		internal unsafe global::ViewNode* getNativeObjectAsViewNode()
+		{
+			return (global::ViewNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			// A disposing value of true means other managed objects may still be touched.
@@ -434,6 +439,21 @@ namespace Autodesk.Revit.Proxy.DB
 	/// </summary>
 	internal class InstanceNodeProxy : GroupNodeProxy
 	{
+		internal unsafe InstanceNodeProxy(global::InstanceNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::GroupNode*)@object, owned)
+		{
+		}
+
+		internal unsafe InstanceNodeProxy(global::InstanceNode* @object)
+			: base((global::GroupNode*)@object)
+		{
+		}
+
+		internal unsafe global::InstanceNode* getNativeObjectAsInstanceNode()
+		{
+			return (global::InstanceNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
@@ -475,6 +495,21 @@ namespace Autodesk.Revit.Proxy.DB
 	}
 	internal class LinkNodeProxy : GroupNodeProxy
 	{
+		internal unsafe LinkNodeProxy(global::LinkNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::GroupNode*)@object, owned)
+		{
+		}
+
+		internal unsafe LinkNodeProxy(global::LinkNode* @object)
+			: base((global::GroupNode*)@object)
+		{
+		}
+
+		internal unsafe global::LinkNode* getNativeObjectAsLinkNode()
+		{
+			return (global::LinkNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
@@ -516,6 +551,21 @@ namespace Autodesk.Revit.Proxy.DB
 	}
 	internal class SolidNodeProxy : GroupNodeProxy
 	{
+		internal unsafe SolidNodeProxy(global::SolidNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::GroupNode*)@object, owned)
+		{
+		}
+
+		internal unsafe SolidNodeProxy(global::SolidNode* @object)
+			: base((global::GroupNode*)@object)
+		{
+		}
+
+		internal unsafe global::SolidNode* getNativeObjectAsSolidNode()
+		{
+			return (global::SolidNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
@@ -568,6 +618,11 @@ namespace Autodesk.Revit.Proxy.DB
 		internal unsafe FaceNodeProxy(global::FaceNode* @object)
 			: base((global::RenderNode*)@object)
 		{
+		}
+
+		internal unsafe global::FaceNode* getNativeObjectAsFaceNode()
+		{
+			return (global::FaceNode*)getNativeObject();
 		}
 
 		private void DestroyInstance()
@@ -665,6 +720,21 @@ namespace Autodesk.Revit.Proxy.DB
 	}
 	internal class CurveNodeProxy : ModelCurveNodeProxy
 	{
+		internal unsafe CurveNodeProxy(global::CurveNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::ModelCurveNode*)@object, owned)
+		{
+		}
+
+		internal unsafe CurveNodeProxy(global::CurveNode* @object)
+			: base((global::ModelCurveNode*)@object)
+		{
+		}
+
+		internal unsafe global::CurveNode* getNativeObjectAsCurveNode()
+		{
+			return (global::CurveNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
@@ -706,6 +776,21 @@ namespace Autodesk.Revit.Proxy.DB
 	}
 	internal class PolylineNodeProxy : ModelCurveNodeProxy
 	{
+		internal unsafe PolylineNodeProxy(global::PolylineNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::ModelCurveNode*)@object, owned)
+		{
+		}
+
+		internal unsafe PolylineNodeProxy(global::PolylineNode* @object)
+			: base((global::ModelCurveNode*)@object)
+		{
+		}
+
+		internal unsafe global::PolylineNode* getNativeObjectAsPolylineNode()
+		{
+			return (global::PolylineNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
@@ -747,6 +832,21 @@ namespace Autodesk.Revit.Proxy.DB
 	}
 	internal class PointNodeProxy : ModelCurveNodeProxy
 	{
+		internal unsafe PointNodeProxy(global::PointNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::ModelCurveNode*)@object, owned)
+		{
+		}
+
+		internal unsafe PointNodeProxy(global::PointNode* @object)
+			: base((global::ModelCurveNode*)@object)
+		{
+		}
+
+		internal unsafe global::PointNode* getNativeObjectAsPointNode()
+		{
+			return (global::PointNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
@@ -842,6 +942,21 @@ namespace Autodesk.Revit.Proxy.DB
 	}
 	internal class FaceEdgeNodeProxy : FaceDetailNodeProxy
 	{
+		internal unsafe FaceEdgeNodeProxy(global::FaceEdgeNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::FaceDetailNode*)@object, owned)
+		{
+		}
+
+		internal unsafe FaceEdgeNodeProxy(global::FaceEdgeNode* @object)
+			: base((global::FaceDetailNode*)@object)
+		{
+		}
+
+		internal unsafe global::FaceEdgeNode* getNativeObjectAsFaceEdgeNode()
+		{
+			return (global::FaceEdgeNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
@@ -883,6 +998,21 @@ namespace Autodesk.Revit.Proxy.DB
 	}
 	internal class FaceSilhouetteNodeProxy : FaceDetailNodeProxy
 	{
+		internal unsafe FaceSilhouetteNodeProxy(global::FaceSilhouetteNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((global::FaceDetailNode*)@object, owned)
+		{
+		}
+
+		internal unsafe FaceSilhouetteNodeProxy(global::FaceSilhouetteNode* @object)
+			: base((global::FaceDetailNode*)@object)
+		{
+		}
+
+		internal unsafe global::FaceSilhouetteNode* getNativeObjectAsFaceSilhouetteNode()
+		{
+			return (global::FaceSilhouetteNode*)getNativeObject();
+		}
+
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(disposing: true);
