@@ -134,7 +134,7 @@ namespace ATL {
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CAtlReleaseManagedClassFactories { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CAtlStringMgr { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CComBSTR { private long _storage; }
-  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CComVariant { private long _storage; }
+  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CComVariant { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CFileTimeSpan { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CHandle { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CNilStringData { private long _storage; }
