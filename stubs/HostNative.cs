@@ -104,7 +104,7 @@ internal partial class Module1
 
     internal unsafe static void __ExceptionPtrDestroy(std.exception_ptr* p) { }
 
-    internal unsafe static void hyc(ResourceId* p) { }
+    internal unsafe static void hyc(ResourceId* p) => *p = default;
 
     internal unsafe static void AssignMovableHandle(MovableHandle* h, MovableHandle* other) => *(long*)h = *(long*)other;
 

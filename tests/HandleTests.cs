@@ -25,16 +25,17 @@ public unsafe class HandleTests
     [Fact]
     public void ReleaseFreesThroughTheRightFunctionAndSkipsAnEmptySlot()
     {
-        var asset = Native.Slot<RenderingAssetHandle>(Native.Block<RenderingAsset>());
-        var transform = Native.Slot<TransformHandle>(Native.Block<TransformNative>());
-        var colour = Native.Slot<ColorWithTransparencyHandle>(Native.Block<ColorWithTransparency>());
-        var nurbs = Native.Slot<NurbsSurfaceDataHandle>(Native.Block<NurbsSurfaceData>());
-        void* assetBlock = Module1.PeekRenderingAssetHandle(&asset);
+        void* assetBlock = Native.Block<RenderingAsset>(), transformBlock = Native.Block<TransformNative>();
+        void* colourBlock = Native.Block<ColorWithTransparency>(), nurbsBlock = Native.Block<NurbsSurfaceData>();
+        var asset = Native.Slot<RenderingAssetHandle>(assetBlock);
+        var transform = Native.Slot<TransformHandle>(transformBlock);
+        var colour = Native.Slot<ColorWithTransparencyHandle>(colourBlock);
+        var nurbs = Native.Slot<NurbsSurfaceDataHandle>(nurbsBlock);
         Module1.ReleaseRenderingAssetHandle(&asset);
         Module1.ReleaseTransformHandle(&transform);
         Module1.ReleaseColorWithTransparencyHandle(&colour);
         Module1.ReleaseNurbsSurfaceDataHandle(&nurbs);
-        Assert.True(Native.IsFreed(assetBlock));
+        Assert.True(Native.IsFreed(assetBlock) && Native.IsFreed(transformBlock) && Native.IsFreed(colourBlock) && Native.IsFreed(nurbsBlock));
         Assert.Equal(0, Native.Read(asset) | Native.Read(transform) | Native.Read(colour) | Native.Read(nurbs));
 
         Module1.ReleaseRenderingAssetHandle(&asset);

@@ -29,7 +29,12 @@ namespace Autodesk.Revit.Proxy.DB
        return m_pNativeObject;
      }
 
-     protected abstract void ReleaseNativeObject(T* pObj);
+     /// <summary>
+     /// Proxies over values the host keeps never own them, and release nothing.
+     /// </summary>
+     protected virtual void ReleaseNativeObject(T* pObj)
+     {
+     }
 
      public void Dispose()
      {
@@ -112,49 +117,39 @@ namespace Autodesk.Revit.Proxy.DB
  /// <summary>
  /// Proxies over host objects that the managed side only borrows: they hand the pointer back.
  /// </summary>
- internal unsafe class SubelementProxy
+ internal unsafe class SubelementProxy : NativeValueProxy<Subelement>
    {
-     private readonly Subelement* m_pNativeObject;
+     internal SubelementProxy(Subelement* @object) : base(@object, false) { }
 
-     internal SubelementProxy(Subelement* @object) { m_pNativeObject = @object; }
-
-     internal Subelement* getNativeObjectAsSubelement() => m_pNativeObject;
+     internal Subelement* getNativeObjectAsSubelement() => getNativeObject();
    }
 
- internal unsafe class SurfaceProxy
+ internal unsafe class SurfaceProxy : NativeValueProxy<Surface>
    {
-     private readonly Surface* m_pNativeObject;
+     internal SurfaceProxy(Surface* @object) : base(@object, false) { }
 
-     internal SurfaceProxy(Surface* @object) { m_pNativeObject = @object; }
-
-     internal Surface* getNativeObjectAsSurface() => m_pNativeObject;
+     internal Surface* getNativeObjectAsSurface() => getNativeObject();
    }
 
- internal unsafe class PolymeshTopologyProxy
+ internal unsafe class PolymeshTopologyProxy : NativeValueProxy<PolymeshTopology>
    {
-     private readonly PolymeshTopology* m_pNativeObject;
+     internal PolymeshTopologyProxy(PolymeshTopology* @object) : base(@object, false) { }
 
-     internal PolymeshTopologyProxy(PolymeshTopology* @object) { m_pNativeObject = @object; }
-
-     internal PolymeshTopology* getNativeObjectAsPolymeshTopology() => m_pNativeObject;
+     internal PolymeshTopology* getNativeObjectAsPolymeshTopology() => getNativeObject();
    }
 
- internal unsafe class DocumentProxy
+ internal unsafe class DocumentProxy : NativeValueProxy<ADocument>
    {
-     private readonly ADocument* m_pNativeObject;
+     internal DocumentProxy(ADocument* @object) : base(@object, false) { }
 
-     internal DocumentProxy(ADocument* @object) { m_pNativeObject = @object; }
-
-     internal ADocument* getNativeObjectAsADocument() => m_pNativeObject;
+     internal ADocument* getNativeObjectAsADocument() => getNativeObject();
    }
 
- internal unsafe class ViewProxy
+ internal unsafe class ViewProxy : NativeValueProxy<DBView>
    {
-     private readonly DBView* m_pNativeObject;
+     internal ViewProxy(DBView* @object) : base(@object, false) { }
 
-     internal ViewProxy(DBView* @object) { m_pNativeObject = @object; }
-
-     internal DBView* getNativeObjectAsDBView() => m_pNativeObject;
+     internal DBView* getNativeObjectAsDBView() => getNativeObject();
    }
 
  /// <summary>
