@@ -125,7 +125,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertCameraInfoFromNative(CameraInfoHandle* nativeObj, ref global::Autodesk.Revit.Proxy.DB.CameraInfoProxy managedObj)
     {
-        // An empty handle maps to a null proxy, so WrapCameraInfo only ever sees a non-empty slot.
+        // An empty handle maps to a null proxy, so ToManagedCameraInfo only ever sees a non-empty slot.
         if (*((long*)nativeObj) == 0)
             managedObj = null;
         else

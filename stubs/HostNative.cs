@@ -181,8 +181,11 @@ internal partial class Module1
 
     internal static void AfxThrowOleException(int hr) => throw new COMException(null, hr);
 
+    // A full list refuses the entry, as atexit does when it cannot register one.
     internal unsafe static int _atexit_m(delegate*<void> function)
     {
+        if ((ulong)(__onexitend - __onexitbegin) >= __exit_list_size)
+            return -1;
         *__onexitend = function;
         __onexitend++;
         return 0;

@@ -25,6 +25,9 @@ public unsafe class StartupTests
         Module1.RegisterAtExit();
         Assert.Equal(1, Module1.__onexitend - Module1.__onexitbegin);
         Assert.True(*Module1.__onexitbegin == (delegate*<void>)&Module1.fot);
+        for (int i = 0; i < 40; i++)
+            Module1.RegisterAtExit();
+        Assert.Equal(32, Module1.__onexitend - Module1.__onexitbegin);
         Assert.Equal(1, Module1._initatexit_app_domain());
         Assert.Equal(32UL, Module1.__exit_list_size_app_domain);
     }

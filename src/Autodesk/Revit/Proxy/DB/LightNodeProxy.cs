@@ -6,7 +6,7 @@ using InteropStl;
 namespace Autodesk.Revit.Proxy.DB
 {
  /// <summary>
- /// Adds no constructors or state; only layers the dispose chain over the content node wrapper.
+ /// Adds no state; its constructors and the dispose chain layer over the content node wrapper.
  /// </summary>
  internal class LightNodeProxy : ContentNodeProxy
    {

@@ -434,7 +434,7 @@ namespace Autodesk.Revit.Proxy.DB
 		}
 	}
 	/// <summary>
-	/// This class declares no constructors of its own. Its disposal runs its own release step, then
+	/// Its constructors pass the node to GroupNodeProxy's. Its disposal runs its own release step, then
 	/// GroupNodeProxy's, then RenderNodeProxy's.
 	/// </summary>
 	internal class InstanceNodeProxy : GroupNodeProxy
