@@ -54,9 +54,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static System.ValueType? GetExitStateObject()
 	{
-		// ExitListHead holds the raw handle value. A null head means no exit state has been set,
+		// LockObjectHandle holds the raw handle value. A null head means no exit state has been set,
 		// and the method returns null.
-		void* ptr = ExitListHead;
+		void* ptr = LockObjectHandle;
 		if (ptr != null)
 		{
 			nint value = new IntPtr(ptr);
@@ -72,10 +72,10 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void ResetExitState(object value)
 	{
-		// The head is cleared before hla runs, so code reached from hla never sees the previous
-		// head.
-		ExitListHead = null;
-		hla(value);
+		// The head is cleared before SetLockObject runs, so code reached from SetLockObject never sees
+		// the previous head.
+		LockObjectHandle = null;
+		SetLockObject(value);
 	}
 
 	[SecurityCritical]
@@ -83,7 +83,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasLockObject()
 	{
-		return hlb() != null;
+		return GetLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -95,21 +95,21 @@ internal partial class Module1
 		if (!HasLockObject())
 		{
 			ResetExitState(new object());
-			ExitListCount = 0;
+			LockDepth = 0;
 		}
-		ExitListCount++;
+		LockDepth++;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void ExitLockDepth()
 	{
-		// Each EnterLockDepth must be matched by exactly one ExitLockDepth. hlc runs only when the
-		// depth falls back to 0, so an extra exit takes the count below zero and hlc never runs
+		// Each EnterLockDepth must be matched by exactly one ExitLockDepth. FreeLockObject runs only when the
+		// depth falls back to 0, so an extra exit takes the count below zero and FreeLockObject never runs
 		// again.
-		if (--ExitListCount == 0)
+		if (--LockDepth == 0)
 		{
-			hlc();
+			FreeLockObject();
 		}
 	}
 
@@ -117,14 +117,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(hlb());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(hlb());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
@@ -297,7 +297,7 @@ internal struct ResourceId
 	[SpecialName]
 	public unsafe static void InitializeResource(ResourceId* A_0)
 	{
-		// Native initialization of the resource is left to hyc.
-		Module1.hyc(A_0);
+		// Native initialization of the resource is left to InitializeResourceId.
+		Module1.InitializeResourceId(A_0);
 	}
 }

@@ -6,13 +6,13 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>
-    /// The first pointer-sized field is zeroed before fks runs, so fks sees a cleared field rather
-    /// than leftover memory.
+    /// The first pointer-sized field is zeroed before ConstructCString runs, so ConstructCString
+    /// sees a cleared field rather than leftover memory.
     /// </summary>
     internal unsafe static AString* ConstructAString(AString* self, string pString)
     {
         *(long*)self = 0;
-        fks((ATL.da*)self, pString);
+        ConstructCString((ATL.da*)self, pString);
         return self;
     }
 
@@ -86,14 +86,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 0 when hmp succeeds. On failure, the last Win32 error is mapped exactly as in
-    /// HRESULT_FROM_WIN32.
+    /// Returns 0 when InitializeCriticalSectionEx succeeds. On failure, the last Win32 error is
+    /// mapped exactly as in HRESULT_FROM_WIN32.
     /// </summary>
     internal unsafe static int InitCriticalSection(ATL.CComCriticalSection* self)
     {
         uint error;
         int hr = 0;
-        if (hmp((_RTL_CRITICAL_SECTION*)self, 0, 0) == 0)
+        if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)self, 0, 0) == 0)
         {
             error = GetLastError();
             uint code;
@@ -213,7 +213,7 @@ internal partial class Module1
 
     internal unsafe static void RegisterAtExit()
     {
-        _atexit_m(&fot);
+        _atexit_m(&AtExitHandler);
     }
 
     internal unsafe static ATL.IAtlStringMgr* GetStringMgrInterface(ATL.CAtlStringMgr* self)
@@ -223,7 +223,7 @@ internal partial class Module1
 
     internal unsafe static ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* ConstructStringMgrStaticInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* self)
     {
-        fpb();
+        InitStringManager();
         return self;
     }
 
@@ -234,7 +234,7 @@ internal partial class Module1
 
     internal unsafe static void InitStringMgrStatic()
     {
-        fpb();
+        InitStringManager();
     }
 
     internal unsafe static void DestroyExceptionPtr(std.exception_ptr* self)
@@ -288,8 +288,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the stop-state pointer, then passes it to hnb with a count of 1. A token with a null
-    /// state is copied without that call.
+    /// Copies the stop-state pointer, then passes it to AtomicAdd with a count of 1. A token with a
+    /// null state is copied without that call.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
     internal unsafe static std.stop_token* Assign(std.stop_token* self, std.stop_token* _Other)
@@ -300,7 +300,7 @@ internal partial class Module1
         state = (std._Stop_state*)stateValue;
         if (state != null)
         {
-            hnb((std.rq*)state, 1, (std.memory_order)0);
+            AtomicAdd((std.rq*)state, 1, (std.memory_order)0);
         }
         return self;
     }
@@ -398,7 +398,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(RevitServerCommunicationNativeException* self)
@@ -408,12 +408,12 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerCommunicationNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(RevitServerInternalNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(RevitServerLowDiskSpaceNativeException* self)
@@ -423,7 +423,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerLowDiskSpaceNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(RevitServerUnauthorizedNativeException* self)
@@ -433,7 +433,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerUnauthorizedNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(RevitServerUnauthenticatedUserNativeException* self)
@@ -443,7 +443,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerUnauthenticatedUserNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(RevitServerCollaborationNotAvailableNativeException* self)
@@ -453,7 +453,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerCollaborationNotAvailableNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     /// <summary>
@@ -466,7 +466,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerModelAlreadyExistsNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(RevitServerModelNameBreaksConventionNativeException* self)
@@ -476,7 +476,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(RevitServerModelNameBreaksConventionNativeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralModelException* self)
@@ -486,7 +486,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(ServerModelCorruptedException* self)
@@ -496,7 +496,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(ServerModelCorruptedException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralFileCommunicationException* self)
@@ -506,7 +506,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralFileCommunicationException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralModelAccessDeniedException* self)
@@ -516,7 +516,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelAccessDeniedException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralModelContentionException* self)
@@ -526,32 +526,32 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelIncompatibleRollbackException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(CentralModelIncompatibleException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(CentralModelIncompatibleRelinquishException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(CentralModelVersionArchivedException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(CentralModelVersionArchivedOnCheckoutElementsException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(CentralModelVersionArchivedOnCheckoutWorksetsException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CheckoutElementsRequestTooLargeException* self)
@@ -561,12 +561,12 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CheckoutElementsRequestTooLargeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(CentralModelIncompatibleSTCWithoutSaveException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralModelIncompatibleOverwrittenException* self)
@@ -576,12 +576,12 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelIncompatibleOverwrittenException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(CentralModelIncompatibleMergeException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralModelIsOldVersionException* self)
@@ -591,7 +591,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelIsOldVersionException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralModelMissingException* self)
@@ -601,12 +601,12 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelMissingException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static void DestroyException(OutdatedDirectlyOpenedCentralException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     internal unsafe static Err GetErrorCode(CentralModelHasNewVersionException* self)
@@ -616,7 +616,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelHasNewVersionException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     /// <summary>
@@ -629,7 +629,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(CentralModelAlreadyExistsException* self)
     {
-        hne((ApplicationException*)self);
+        DestructApplicationException((ApplicationException*)self);
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
@@ -668,7 +668,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyHolder(ATL.pf* self)
     {
-        gap(self);
+        DestructHolder(self);
     }
 
     /// <summary>
@@ -913,11 +913,11 @@ internal partial class Module1
     {
         *(long*)_Capacity = *(long*)_Capacity + 1;
         ulong count = (ulong)(*(long*)_Capacity);
-        // Counts above long.MaxValue would wrap when doubled to a byte count, so they go to fqj
-        // before the multiplication.
+        // Counts above long.MaxValue would wrap when doubled to a byte count, so they go to
+        // ThrowBadArrayNewLength before the multiplication.
         if (count > 9223372036854775807UL)
         {
-            fqj();
+            ThrowBadArrayNewLength();
         }
         void* block = AllocateBlock(count * 2UL);
         *(long*)_Capacity = *(long*)_Capacity + -1;
@@ -1040,7 +1040,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void DeallocateForCapacity(std.ug* _Al, char* _Old_ptr, ulong _Capacity)
     {
-        gen(_Old_ptr, (_Capacity + 1UL) * 2UL);
+        DeallocateBlock(_Old_ptr, (_Capacity + 1UL) * 2UL);
     }
 
     internal unsafe static void Swap(std.br* self, std.br* _Right)
@@ -1053,7 +1053,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void DeallocateForCapacity(std.ol* _Al, sbyte* _Old_ptr, ulong _Capacity)
     {
-        gen(_Old_ptr, _Capacity + 1UL);
+        DeallocateBlock(_Old_ptr, _Capacity + 1UL);
     }
 
     internal unsafe static void AssignCharacter(sbyte* _Left, sbyte* _Right)
@@ -1101,7 +1101,7 @@ internal partial class Module1
         ulong count = (ulong)(*(long*)_Count);
         if (count > 9223372036854775807UL)
         {
-            fqj();
+            ThrowBadArrayNewLength();
         }
         return (char*)AllocateBlock(count * 2UL);
     }
@@ -1172,12 +1172,12 @@ internal partial class Module1
 
     internal unsafe static void Deallocate(std.ug* self, char* _Ptr, ulong _Count)
     {
-        gen(_Ptr, _Count * 2UL);
+        DeallocateBlock(_Ptr, _Count * 2UL);
     }
 
     internal unsafe static void Deallocate(std.ol* self, sbyte* _Ptr, ulong _Count)
     {
-        gen(_Ptr, _Count);
+        DeallocateBlock(_Ptr, _Count);
     }
 
     internal unsafe static void* AllocateBlock(ulong _Bytes)
@@ -1188,20 +1188,20 @@ internal partial class Module1
         }
         if (_Bytes >= 4096UL)
         {
-            return gfb(_Bytes);
+            return AllocateBigBlock(_Bytes);
         }
         return @new(_Bytes);
     }
 
     /// <summary>
-    /// Counts above long.MaxValue go to fqj first because doubling them would wrap. A count of 0
-    /// yields null from AllocateBlock.
+    /// Counts above long.MaxValue go to ThrowBadArrayNewLength first because doubling them would
+    /// wrap. A count of 0 yields null from AllocateBlock.
     /// </summary>
     internal unsafe static char* Allocate(std.ug* self, ulong _Count)
     {
         if (_Count > 9223372036854775807UL)
         {
-            fqj();
+            ThrowBadArrayNewLength();
         }
         return (char*)AllocateBlock(_Count * 2UL);
     }
@@ -1219,7 +1219,7 @@ internal partial class Module1
     {
         if (_Count > 9223372036854775807UL)
         {
-            fqj();
+            ThrowBadArrayNewLength();
         }
         return _Count * 2UL;
     }
@@ -1399,12 +1399,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// hwu always runs. Bit 0 of flags additionally frees the 40-byte block. The pointer is
-    /// returned in both cases, so when bit 0 is set it refers to released memory.
+    /// DestructCustomExporter always runs. Bit 0 of flags additionally frees the 40-byte block. The
+    /// pointer is returned in both cases, so when bit 0 is set it refers to released memory.
     /// </summary>
     internal unsafe static void* DeleteCustomExporter(CustomExporter* self, uint flags)
     {
-        hwu(self);
+        DestructCustomExporter(self);
         if ((flags & 1) != 0)
         {
             delete(self, 40UL);

@@ -343,7 +343,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseStdHandle(std.StdSharedHandle* handle) => DisposeArvHandle((std.ArvHandle*)handle);
 
-    internal static unsafe void ReleaseInvalidExternalObject(InvalidExternalObjectException* exception) => hne((ApplicationException*)exception);
+    internal static unsafe void ReleaseInvalidExternalObject(InvalidExternalObjectException* exception) => DestructApplicationException((ApplicationException*)exception);
 
     /// <summary>
     /// The static create call has to run before the bridge can be used. Its result is not kept
@@ -387,7 +387,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteLineProperties(LineProperties* target, uint flags)
     {
-        huy(target);
+        DestructLineProperties(target);
         // 56 is the byte size handed to sized delete. It must equal the native object's size, or
         // the allocator gets a size that does not match the block.
         if (((int)flags & 1) != 0)
@@ -400,7 +400,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteLineSegment(LineSegment* target, uint flags)
     {
-        huz(target);
+        DestructLineSegment(target);
         if (((int)flags & 1) != 0)
             delete((void*)target, 136UL);
         return (void*)target;
@@ -411,7 +411,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeletePolylineSegments(PolylineSegments* target, uint flags)
     {
-        hpp(target);
+        DestructPolylineSegments(target);
         if (((int)flags & 1) != 0)
             delete((void*)target, 120UL);
         return (void*)target;
@@ -543,7 +543,7 @@ internal partial class Module1
       ExportContextHandle* nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        gyr(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_owner));
+        ExportContextBaseToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_owner));
     }
 
     /// <summary>
@@ -591,7 +591,7 @@ internal partial class Module1
       ElementIdArrayHandle* nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-        gsu(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
+        ElementIdListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
     }
 
     /// <summary>

@@ -5,9 +5,9 @@ internal partial class Module1
     /// <summary>
     /// Start-up state: the GC handle of the lock object (null when there is none) and the lock depth.
     /// </summary>
-    internal unsafe static void* ExitListHead;
+    internal unsafe static void* LockObjectHandle;
 
-    internal static int ExitListCount;
+    internal static int LockDepth;
 
     /// <summary>
     /// The exit lists that _initatexit_m and _initatexit_app_domain make: begin, one past the last
@@ -26,30 +26,30 @@ internal partial class Module1
     internal static ulong __exit_list_size_app_domain;
 
     /// <summary>
-    /// Stores the lock object as a GC handle in ExitListHead.
+    /// Stores the lock object as a GC handle in LockObjectHandle.
     /// </summary>
-    internal unsafe static void hla(object value)
+    internal unsafe static void SetLockObject(object value)
     {
-        ExitListHead = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+        LockObjectHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
     /// <summary>
     /// The lock object, or null when none is stored.
     /// </summary>
-    internal unsafe static object hlb()
+    internal unsafe static object GetLockObject()
     {
-        return ExitListHead == null ? null : GCHandle.FromIntPtr((nint)ExitListHead).Target;
+        return LockObjectHandle == null ? null : GCHandle.FromIntPtr((nint)LockObjectHandle).Target;
     }
 
     /// <summary>
     /// Frees the lock object's handle and clears the head.
     /// </summary>
-    internal unsafe static void hlc()
+    internal unsafe static void FreeLockObject()
     {
-        if (ExitListHead != null)
+        if (LockObjectHandle != null)
         {
-            GCHandle.FromIntPtr((nint)ExitListHead).Free();
-            ExitListHead = null;
+            GCHandle.FromIntPtr((nint)LockObjectHandle).Free();
+            LockObjectHandle = null;
         }
     }
 }

@@ -189,7 +189,7 @@ internal partial class Module1
     /// ElementIdListToNative: the handle takes a new native vector (first, last, end) of the ids in
     /// order; the native side owns it afterwards.
     /// </summary>
-    internal static unsafe void gsu(ref IList<ElementIdProxy> managedObj, ElementIdArrayHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr proxyTypeTag)
+    internal static unsafe void ElementIdListToNative(ref IList<ElementIdProxy> managedObj, ElementIdArrayHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr proxyTypeTag)
     {
         if (managedObj == null)
         {
@@ -211,7 +211,7 @@ internal partial class Module1
     /// ExportContextBaseToNative: the handle holds a GC handle to the managed context, which the
     /// native side reaches with GetGcHandleTarget.
     /// </summary>
-    internal static unsafe void gyr(ref IExportContextBase managedObj, ExportContextHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner proxyTypeTag)
+    internal static unsafe void ExportContextBaseToNative(ref IExportContextBase managedObj, ExportContextHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner proxyTypeTag)
     {
         if (managedObj == null)
             NullProxyToNative(nativeObj, convParam, "APIIExportContextBaseProxyTypeConverter::ManagedToNative");

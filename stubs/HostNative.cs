@@ -46,9 +46,9 @@ internal partial class Module1
 
     internal unsafe static void delete(void* p, ulong size) => delete(p);
 
-    internal unsafe static void* gfb(ulong size) => TrackBlock(NativeMemory.AlignedAlloc((nuint)size, 32));
+    internal unsafe static void* AllocateBigBlock(ulong size) => TrackBlock(NativeMemory.AlignedAlloc((nuint)size, 32));
 
-    internal unsafe static void gen(void* p, ulong size)
+    internal unsafe static void DeallocateBlock(void* p, ulong size)
     {
         if (size < 4096UL)
         {
@@ -59,7 +59,7 @@ internal partial class Module1
         NativeMemory.AlignedFree(p);
     }
 
-    internal static void fqj() => throw new OutOfMemoryException("The array length is too large.");
+    internal static void ThrowBadArrayNewLength() => throw new OutOfMemoryException("The array length is too large.");
 
     internal unsafe static void FreeRenderingAsset(RenderingAsset* p) => delete(p);
 
@@ -90,26 +90,26 @@ internal partial class Module1
 
     internal unsafe static void DestructSpecialParameterValue(SpecialParameterValue* p) { }
 
-    internal unsafe static void hne(ApplicationException* p) { }
+    internal unsafe static void DestructApplicationException(ApplicationException* p) { }
 
-    internal unsafe static void hpp(PolylineSegments* p) { }
+    internal unsafe static void DestructPolylineSegments(PolylineSegments* p) { }
 
-    internal unsafe static void huy(LineProperties* p) { }
+    internal unsafe static void DestructLineProperties(LineProperties* p) { }
 
-    internal unsafe static void huz(LineSegment* p) { }
+    internal unsafe static void DestructLineSegment(LineSegment* p) { }
 
-    internal unsafe static void hwu(CustomExporter* p) { }
+    internal unsafe static void DestructCustomExporter(CustomExporter* p) { }
 
-    internal unsafe static void gap(ATL.pf* p) { }
+    internal unsafe static void DestructHolder(ATL.pf* p) { }
 
     internal unsafe static void __ExceptionPtrDestroy(std.exception_ptr* p) { }
 
-    internal unsafe static void hyc(ResourceId* p) => *p = default;
+    internal unsafe static void InitializeResourceId(ResourceId* p) => *p = default;
 
     internal unsafe static void AssignMovableHandle(MovableHandle* h, MovableHandle* other) => *(long*)h = *(long*)other;
 
     // Strings: an AString's first 8 bytes point to its NUL-terminated UTF-16 buffer.
-    internal unsafe static void fks(ATL.da* self, string text)
+    internal unsafe static void ConstructCString(ATL.da* self, string text)
     {
         char* buffer = (char*)@new((ulong)(text.Length + 1) * 2UL);
         text.AsSpan().CopyTo(new Span<char>(buffer, text.Length));
@@ -125,16 +125,16 @@ internal partial class Module1
         System.Text.StringBuilder text = new System.Text.StringBuilder(parts[0]);
         for (int i = 1; i < parts.Length; i++)
             text.Append(args[i - 1]).Append(parts[i]);
-        fks((ATL.da*)self, text.ToString());
+        ConstructCString((ATL.da*)self, text.ToString());
     }
 
     internal unsafe static ATL.IAtlStringMgr* AfxGetStringManager()
     {
-        fpb();
+        InitStringManager();
         return s_stringManager;
     }
 
-    internal unsafe static void fpb()
+    internal unsafe static void InitStringManager()
     {
         if (s_stringManager == null)
             s_stringManager = (ATL.IAtlStringMgr*)@new((ulong)sizeof(ATL.IAtlStringMgr));
@@ -143,7 +143,7 @@ internal partial class Module1
     // Windows.
     internal static uint GetLastError() => (uint)Marshal.GetLastPInvokeError();
 
-    internal unsafe static int hmp(_RTL_CRITICAL_SECTION* cs, uint spinCount, uint flags)
+    internal unsafe static int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* cs, uint spinCount, uint flags)
     {
         s_criticalSections[(nint)cs] = new object();
         return 1;
@@ -191,7 +191,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static void fot() { }
+    internal static void AtExitHandler() { }
 
-    internal unsafe static int hnb(std.rq* value, int addend, std.memory_order order) => Interlocked.Add(ref *(int*)value, addend);
+    internal unsafe static int AtomicAdd(std.rq* value, int addend, std.memory_order order) => Interlocked.Add(ref *(int*)value, addend);
 }

@@ -11,8 +11,8 @@ public unsafe class StartupTests
 {
     public StartupTests()
     {
-        Module1.hlc();
-        Module1.ExitListCount = 0;
+        Module1.FreeLockObject();
+        Module1.LockDepth = 0;
     }
 
     [Fact]
@@ -24,7 +24,7 @@ public unsafe class StartupTests
 
         Module1.RegisterAtExit();
         Assert.Equal(1, Module1.__onexitend - Module1.__onexitbegin);
-        Assert.True(*Module1.__onexitbegin == (delegate*<void>)&Module1.fot);
+        Assert.True(*Module1.__onexitbegin == (delegate*<void>)&Module1.AtExitHandler);
         for (int i = 0; i < 40; i++)
             Module1.RegisterAtExit();
         Assert.Equal(32, Module1.__onexitend - Module1.__onexitbegin);
@@ -37,11 +37,11 @@ public unsafe class StartupTests
     {
         Assert.False(Module1.TryEnterLock());
         Module1.EnterLockDepth();
-        object first = Module1.hlb();
+        object first = Module1.GetLockObject();
         Assert.NotNull(first);
         Assert.True(Module1.TryAcquireLockDepth());
-        Assert.Same(first, Module1.hlb());
-        Assert.Equal(2, Module1.ExitListCount);
+        Assert.Same(first, Module1.GetLockObject());
+        Assert.Equal(2, Module1.LockDepth);
 
         Assert.True(Module1.TryEnterLock());
         Assert.True(Module1.TryExitLock());
@@ -101,10 +101,10 @@ public unsafe class RuntimeTests
     {
         Assert.True(Module1.AllocateBlock(0) == null);
         void* small = Module1.AllocateBlock(16);
-        Module1.gen(small, 16);
+        Module1.DeallocateBlock(small, 16);
         void* big = Module1.AllocateBlock(4096);
         Assert.Equal(0, (long)big % 32);
-        Module1.gen(big, 4096);
+        Module1.DeallocateBlock(big, 4096);
         Assert.True(Native.IsFreed(small) && Native.IsFreed(big));
     }
 
