@@ -12,7 +12,7 @@ internal partial class Module1
     internal unsafe static AString* ConstructAString(AString* self, string pString)
     {
         *(long*)self = 0;
-        ConstructCString((ATL.da*)self, pString);
+        ConstructCString((ATL.CString*)self, pString);
         return self;
     }
 
@@ -769,12 +769,12 @@ internal partial class Module1
         return (int*)_Source;
     }
 
-    internal unsafe static std.ug* Forward(std.ug* _Arg)
+    internal unsafe static std.WideCharAllocator* Forward(std.WideCharAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static std.ol* Forward(std.ol* _Arg)
+    internal unsafe static std.CharAllocator* Forward(std.CharAllocator* _Arg)
     {
         return _Arg;
     }
@@ -812,37 +812,37 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.ol* Construct(std.ol* self, std.ol* _Al)
+    internal unsafe static std.CharAllocator* Construct(std.CharAllocator* self, std.CharAllocator* _Al)
     {
         return self;
     }
 
-    internal unsafe static std.ug* GetAllocator(std.li* self)
+    internal unsafe static std.WideCharAllocator* GetAllocator(std.WideString* self)
     {
-        return (std.ug*)self;
+        return (std.WideCharAllocator*)self;
     }
 
-    internal unsafe static std.ol* GetAllocator(std.br* self)
+    internal unsafe static std.CharAllocator* GetAllocator(std.NarrowString* self)
     {
-        return (std.ol*)self;
+        return (std.CharAllocator*)self;
     }
 
-    internal unsafe static std.ol* GetAllocatorConst(std.br* self)
+    internal unsafe static std.CharAllocator* GetAllocatorConst(std.NarrowString* self)
     {
-        return (std.ol*)self;
+        return (std.CharAllocator*)self;
     }
 
     /// <summary>
-    /// This limit differs by one from the std.li limit below. Each container type keeps its own
+    /// This limit differs by one from the std.WideString limit below. Each container type keeps its own
     /// bound.
     /// </summary>
-    internal unsafe static ulong MaxSize(std.br* self)
+    internal unsafe static ulong MaxSize(std.NarrowString* self)
     {
         return 9223372036854775807UL;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.ol* Assign(std.ol* self, std.ol* other)
+    internal unsafe static std.CharAllocator* Assign(std.CharAllocator* self, std.CharAllocator* other)
     {
         return self;
     }
@@ -866,7 +866,7 @@ internal partial class Module1
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.ug* Assign(std.ug* self, std.ug* other)
+    internal unsafe static std.WideCharAllocator* Assign(std.WideCharAllocator* self, std.WideCharAllocator* other)
     {
         return self;
     }
@@ -880,7 +880,7 @@ internal partial class Module1
     /// Works like the wide version but with one byte per element, so no overflow check is needed
     /// before the call. Capacity 15 allocates 16 bytes.
     /// </summary>
-    internal unsafe static sbyte* AllocateForCapacity(std.ol* _Al, ulong* _Capacity)
+    internal unsafe static sbyte* AllocateForCapacity(std.CharAllocator* _Al, ulong* _Capacity)
     {
         *(long*)_Capacity = *(long*)_Capacity + 1;
         void* block = AllocateBlock((ulong)(*(long*)_Capacity));
@@ -898,7 +898,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static std.ug* Move(std.ug* _Arg)
+    internal unsafe static std.WideCharAllocator* Move(std.WideCharAllocator* _Arg)
     {
         return _Arg;
     }
@@ -909,7 +909,7 @@ internal partial class Module1
     /// which is 32 bytes. DeallocateForCapacity repeats the same +1 and doubling, and the two must
     /// stay in step.
     /// </summary>
-    internal unsafe static char* AllocateForCapacity(std.ug* _Al, ulong* _Capacity)
+    internal unsafe static char* AllocateForCapacity(std.WideCharAllocator* _Al, ulong* _Capacity)
     {
         *(long*)_Capacity = *(long*)_Capacity + 1;
         ulong count = (ulong)(*(long*)_Capacity);
@@ -934,7 +934,7 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal unsafe static std.ol* Move(std.ol* _Arg)
+    internal unsafe static std.CharAllocator* Move(std.CharAllocator* _Arg)
     {
         return _Arg;
     }
@@ -975,9 +975,9 @@ internal partial class Module1
         *(long*)_Obj = *(long*)value;
     }
 
-    internal unsafe static std.ug* GetAllocator(std.sg* self)
+    internal unsafe static std.WideCharAllocator* GetAllocator(std.sg* self)
     {
-        return (std.ug*)self;
+        return (std.WideCharAllocator*)self;
     }
 
     internal unsafe static void ReleaseStorage(std.sh._Bxty* self)
@@ -988,19 +988,19 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.ug* Construct(std.ug* self, std.ug* _Al)
+    internal unsafe static std.WideCharAllocator* Construct(std.WideCharAllocator* self, std.WideCharAllocator* _Al)
     {
         return self;
     }
 
-    internal unsafe static std.ol* GetAllocator(std.si* self)
+    internal unsafe static std.CharAllocator* GetAllocator(std.si* self)
     {
-        return (std.ol*)self;
+        return (std.CharAllocator*)self;
     }
 
-    internal unsafe static std.ol* GetAllocatorConst(std.si* self)
+    internal unsafe static std.CharAllocator* GetAllocatorConst(std.si* self)
     {
-        return (std.ol*)self;
+        return (std.CharAllocator*)self;
     }
 
     internal unsafe static void ReleaseStorage(std.qv._Bxty* self)
@@ -1015,21 +1015,21 @@ internal partial class Module1
     /// This allocator reports the full unsigned range as its limit, because narrow elements need no
     /// doubling.
     /// </summary>
-    internal unsafe static ulong AllocatorMaxSize(std.ol* allocator)
+    internal unsafe static ulong AllocatorMaxSize(std.CharAllocator* allocator)
     {
         return 18446744073709551615 /* 0xFFFFFFFFFFFFFFFF */;
     }
 
-    internal unsafe static std.ug* GetAllocatorConst(std.li* self)
+    internal unsafe static std.WideCharAllocator* GetAllocatorConst(std.WideString* self)
     {
-        return (std.ug*)self;
+        return (std.WideCharAllocator*)self;
     }
 
-    internal unsafe static void Swap(std.li* self, std.li* _Right)
+    internal unsafe static void Swap(std.WideString* self, std.WideString* _Right)
     {
     }
 
-    internal unsafe static ulong MaxSize(std.li* self)
+    internal unsafe static ulong MaxSize(std.WideString* self)
     {
         return 9223372036854775806UL;
     }
@@ -1038,12 +1038,12 @@ internal partial class Module1
     /// Frees (capacity + 1) * 2 bytes, which mirrors AllocateForCapacity for wide characters. With
     /// capacity 15 this is 32 bytes.
     /// </summary>
-    internal unsafe static void DeallocateForCapacity(std.ug* _Al, char* _Old_ptr, ulong _Capacity)
+    internal unsafe static void DeallocateForCapacity(std.WideCharAllocator* _Al, char* _Old_ptr, ulong _Capacity)
     {
         DeallocateBlock(_Old_ptr, (_Capacity + 1UL) * 2UL);
     }
 
-    internal unsafe static void Swap(std.br* self, std.br* _Right)
+    internal unsafe static void Swap(std.NarrowString* self, std.NarrowString* _Right)
     {
     }
 
@@ -1051,7 +1051,7 @@ internal partial class Module1
     /// The narrow counterpart frees capacity + 1 bytes with no doubling, matching the
     /// one-byte-per-element allocation.
     /// </summary>
-    internal unsafe static void DeallocateForCapacity(std.ol* _Al, sbyte* _Old_ptr, ulong _Capacity)
+    internal unsafe static void DeallocateForCapacity(std.CharAllocator* _Al, sbyte* _Old_ptr, ulong _Capacity)
     {
         DeallocateBlock(_Old_ptr, _Capacity + 1UL);
     }
@@ -1071,7 +1071,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static sbyte* AllocateCount(std.ol* _Al, ulong* _Count)
+    internal unsafe static sbyte* AllocateCount(std.CharAllocator* _Al, ulong* _Count)
     {
         return (sbyte*)AllocateBlock((ulong)(*(long*)_Count));
     }
@@ -1096,7 +1096,7 @@ internal partial class Module1
     /// Applies the same limit and doubling as Allocate. The count is read through the pointer and
     /// is not changed.
     /// </summary>
-    internal unsafe static char* AllocateCount(std.ug* _Al, ulong* _Count)
+    internal unsafe static char* AllocateCount(std.WideCharAllocator* _Al, ulong* _Count)
     {
         ulong count = (ulong)(*(long*)_Count);
         if (count > 9223372036854775807UL)
@@ -1147,15 +1147,15 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.ug* GetAllocatorConst(std.sg* self)
+    internal unsafe static std.WideCharAllocator* GetAllocatorConst(std.sg* self)
     {
-        return (std.ug*)self;
+        return (std.WideCharAllocator*)self;
     }
 
     /// <summary>
     /// The wide allocator limit equals the overflow bound used before doubling counts to bytes.
     /// </summary>
-    internal unsafe static ulong AllocatorMaxSize(std.ug* allocator)
+    internal unsafe static ulong AllocatorMaxSize(std.WideCharAllocator* allocator)
     {
         return 9223372036854775807UL;
     }
@@ -1170,12 +1170,12 @@ internal partial class Module1
         *(ushort*)_Left = *(ushort*)_Right;
     }
 
-    internal unsafe static void Deallocate(std.ug* self, char* _Ptr, ulong _Count)
+    internal unsafe static void Deallocate(std.WideCharAllocator* self, char* _Ptr, ulong _Count)
     {
         DeallocateBlock(_Ptr, _Count * 2UL);
     }
 
-    internal unsafe static void Deallocate(std.ol* self, sbyte* _Ptr, ulong _Count)
+    internal unsafe static void Deallocate(std.CharAllocator* self, sbyte* _Ptr, ulong _Count)
     {
         DeallocateBlock(_Ptr, _Count);
     }
@@ -1197,7 +1197,7 @@ internal partial class Module1
     /// Counts above long.MaxValue go to ThrowBadArrayNewLength first because doubling them would
     /// wrap. A count of 0 yields null from AllocateBlock.
     /// </summary>
-    internal unsafe static char* Allocate(std.ug* self, ulong _Count)
+    internal unsafe static char* Allocate(std.WideCharAllocator* self, ulong _Count)
     {
         if (_Count > 9223372036854775807UL)
         {
@@ -1206,7 +1206,7 @@ internal partial class Module1
         return (char*)AllocateBlock(_Count * 2UL);
     }
 
-    internal unsafe static sbyte* Allocate(std.ol* self, ulong _Count)
+    internal unsafe static sbyte* Allocate(std.CharAllocator* self, ulong _Count)
     {
         return (sbyte*)AllocateBlock(_Count);
     }
@@ -1256,7 +1256,7 @@ internal partial class Module1
     /// <summary>
     /// Releases the GC handle held in the box through FreeGcHandleSecure.
     /// </summary>
-    internal unsafe static void FreeTypeHandle(APIUnmanagedBoxes.amq* self)
+    internal unsafe static void FreeTypeHandle(APIUnmanagedBoxes.TypeObjectHandle* self)
     {
         FreeGcHandleSecure((GcHandleBox*)self);
     }
@@ -1264,7 +1264,7 @@ internal partial class Module1
     /// <summary>
     /// Assigns through AssignGcHandleFromHandle and returns self so calls can be chained.
     /// </summary>
-    internal unsafe static APIUnmanagedBoxes.amq* CopyTypeHandle(APIUnmanagedBoxes.amq* self, APIUnmanagedBoxes.amq* other)
+    internal unsafe static APIUnmanagedBoxes.TypeObjectHandle* CopyTypeHandle(APIUnmanagedBoxes.TypeObjectHandle* self, APIUnmanagedBoxes.TypeObjectHandle* other)
     {
         AssignGcHandleFromHandle((GcHandleBox*)self, (GcHandleBox*)other);
         return self;

@@ -139,7 +139,7 @@ namespace ATL {
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CHandle { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CNilStringData { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IAtlStringMgr { private long _storage; }
-  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct da { private long _storage; }
+  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CString { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct pf { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 40)] internal struct CComCriticalSection { private long _storage; }
   namespace ATLImplementationDetails {
@@ -156,17 +156,17 @@ namespace std {
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _One_then_variadic_args_t { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Stop_state { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Zero_then_variadic_args_t { private long _storage; }
-  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct br { private long _storage; }
+  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NarrowString { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct exception_ptr { private long _storage; }
-  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct li { private long _storage; }
+  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct WideString { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct nm { private long _storage; }
-  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ol { private long _storage; }
+  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CharAllocator { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct pd { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct rq { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sg { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct si { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct stop_token { private long _storage; }
-  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ug { private long _storage; }
+  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct WideCharAllocator { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ur { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct us { private long _storage; }
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ut { private long _storage; }
@@ -187,7 +187,6 @@ namespace std {
 }
 namespace APIUnmanagedBoxes {
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct TypeObjectHandle { private long _storage; }
-  [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct amq { private long _storage; }
 }
 namespace Bridge {
   [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IExportContext2DBridgeCreatorConstructor { private long _storage; }

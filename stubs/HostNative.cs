@@ -109,7 +109,7 @@ internal partial class Module1
     internal unsafe static void AssignMovableHandle(MovableHandle* h, MovableHandle* other) => *(long*)h = *(long*)other;
 
     // Strings: an AString's first 8 bytes point to its NUL-terminated UTF-16 buffer.
-    internal unsafe static void ConstructCString(ATL.da* self, string text)
+    internal unsafe static void ConstructCString(ATL.CString* self, string text)
     {
         char* buffer = (char*)@new((ulong)(text.Length + 1) * 2UL);
         text.AsSpan().CopyTo(new Span<char>(buffer, text.Length));
@@ -125,7 +125,7 @@ internal partial class Module1
         System.Text.StringBuilder text = new System.Text.StringBuilder(parts[0]);
         for (int i = 1; i < parts.Length; i++)
             text.Append(args[i - 1]).Append(parts[i]);
-        ConstructCString((ATL.da*)self, text.ToString());
+        ConstructCString((ATL.CString*)self, text.ToString());
     }
 
     internal unsafe static ATL.IAtlStringMgr* AfxGetStringManager()

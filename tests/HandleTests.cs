@@ -150,9 +150,9 @@ public unsafe class HandleTests
 
         var type = default(APIUnmanagedBoxes.TypeObjectHandle);
         Module1.AllocateTypeHandle(&type, typeof(string));
-        var typeCopy = default(APIUnmanagedBoxes.amq);
-        Module1.CopyTypeHandle(&typeCopy, (APIUnmanagedBoxes.amq*)&type);
-        Module1.FreeTypeHandle((APIUnmanagedBoxes.amq*)&type);
+        var typeCopy = default(APIUnmanagedBoxes.TypeObjectHandle);
+        Module1.CopyTypeHandle(&typeCopy, (APIUnmanagedBoxes.TypeObjectHandle*)&type);
+        Module1.FreeTypeHandle((APIUnmanagedBoxes.TypeObjectHandle*)&type);
         Assert.Equal(0, Native.Read(type));
         Assert.Equal(typeof(string), GCHandle.FromIntPtr((nint)Native.Read(typeCopy)).Target);
         Module1.FreeTypeHandle(&typeCopy);

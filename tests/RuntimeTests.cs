@@ -112,21 +112,21 @@ public unsafe class RuntimeTests
     public void CapacityAllocationsAddOneAndRestoreTheCapacity()
     {
         ulong capacity = 15;
-        char* wide = Module1.AllocateForCapacity((std.ug*)null, &capacity);
+        char* wide = Module1.AllocateForCapacity((std.WideCharAllocator*)null, &capacity);
         Assert.Equal(15UL, capacity);
         wide[15] = 'x';
-        Module1.DeallocateForCapacity((std.ug*)null, wide, capacity);
+        Module1.DeallocateForCapacity((std.WideCharAllocator*)null, wide, capacity);
         Assert.True(Native.IsFreed(wide));
 
-        sbyte* narrow = Module1.AllocateForCapacity((std.ol*)null, &capacity);
+        sbyte* narrow = Module1.AllocateForCapacity((std.CharAllocator*)null, &capacity);
         Assert.Equal(15UL, capacity);
-        Module1.DeallocateForCapacity((std.ol*)null, narrow, capacity);
+        Module1.DeallocateForCapacity((std.CharAllocator*)null, narrow, capacity);
         Assert.True(Native.IsFreed(narrow));
 
         capacity = 2047;
-        char* big = Module1.AllocateForCapacity((std.ug*)null, &capacity);
+        char* big = Module1.AllocateForCapacity((std.WideCharAllocator*)null, &capacity);
         Assert.Equal(0, (long)big % 32);
-        Module1.DeallocateForCapacity((std.ug*)null, big, capacity);
+        Module1.DeallocateForCapacity((std.WideCharAllocator*)null, big, capacity);
     }
 
     [Fact]
@@ -134,15 +134,15 @@ public unsafe class RuntimeTests
     {
         ulong* tooMany = Native.Block<ulong>();
         *tooMany = 0x8000000000000000UL;
-        Assert.Throws<OutOfMemoryException>(() => Module1.Allocate((std.ug*)null, *tooMany));
-        Assert.Throws<OutOfMemoryException>(() => Module1.AllocateCount((std.ug*)null, tooMany));
+        Assert.Throws<OutOfMemoryException>(() => Module1.Allocate((std.WideCharAllocator*)null, *tooMany));
+        Assert.Throws<OutOfMemoryException>(() => Module1.AllocateCount((std.WideCharAllocator*)null, tooMany));
         Assert.Throws<OutOfMemoryException>(() => Module1.GetWideByteCount(*tooMany));
         Module1.delete(tooMany);
         Assert.Equal(20UL, Module1.GetWideByteCount(10));
-        Assert.Equal(long.MaxValue, (long)Module1.MaxSize((std.br*)null));
-        Assert.Equal(long.MaxValue - 1, (long)Module1.MaxSize((std.li*)null));
-        Assert.Equal(ulong.MaxValue, Module1.AllocatorMaxSize((std.ol*)null));
-        Assert.Equal((ulong)long.MaxValue, Module1.AllocatorMaxSize((std.ug*)null));
+        Assert.Equal(long.MaxValue, (long)Module1.MaxSize((std.NarrowString*)null));
+        Assert.Equal(long.MaxValue - 1, (long)Module1.MaxSize((std.WideString*)null));
+        Assert.Equal(ulong.MaxValue, Module1.AllocatorMaxSize((std.CharAllocator*)null));
+        Assert.Equal((ulong)long.MaxValue, Module1.AllocatorMaxSize((std.WideCharAllocator*)null));
     }
 
     [Fact]
