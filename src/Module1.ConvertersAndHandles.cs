@@ -100,22 +100,22 @@ internal partial class Module1
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNullFormattedTextHandle(FormattedTextHandle* x, void* unused)
-        => (*((long*)x) == 0) ? true : false;
+        => (*((long*)x) == 0);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNullRenderingAssetHandle(RenderingAssetHandle* x, void* unused)
-        => (*((long*)x) == 0) ? true : false;
+        => (*((long*)x) == 0);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNullTransformHandle(TransformHandle* x, void* unused)
-        => (*((long*)x) == 0) ? true : false;
+        => (*((long*)x) == 0);
 
     /// <summary>
     /// new string(char*) reads UTF-16 up to the first NUL and copies it. The managed string does
     /// not depend on the AString afterwards.
     /// </summary>
     internal static unsafe void ConvertNativeStringToManaged(AString* nativeObj, ref string managedObj)
-        => managedObj = new string((char*)GetAStringChars(nativeObj));
+        => managedObj = new string(GetAStringChars(nativeObj));
 
     internal static unsafe void ConvertIntFromNative(int* nativeObj, ref int managedObj)
         => managedObj = *nativeObj;

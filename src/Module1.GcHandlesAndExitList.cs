@@ -179,10 +179,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		// The lock object is checked against true after the depth has already been raised.
-		if (TryAcquireLockDepth() == flag)
+		// The lock object is checked after the depth has already been raised.
+		if (TryAcquireLockDepth())
 		{
 			// 256 bytes hold 32 function pointers of 8 bytes each, which matches __exit_list_size
 			// below.
@@ -202,8 +201,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (TryAcquireLockDepth() == flag)
+		if (TryAcquireLockDepth())
 		{
 			// This uses the same 256-byte, 32-entry layout as _initatexit_m, but keeps its own
 			// list for the application domain.
@@ -274,7 +272,7 @@ namespace std
 		/// This assignment copies nothing.
 		/// </summary>
 		[SpecialName]
-		public unsafe static void Assign(NativeCopyable* A_0, NativeCopyable* A_1)
+		public unsafe static void Assign(NativeCopyable* self, NativeCopyable* other)
 		{
 		}
 	}
@@ -295,9 +293,9 @@ internal struct ResourceId
 	private long storage;
 
 	[SpecialName]
-	public unsafe static void InitializeResource(ResourceId* A_0)
+	public unsafe static void InitializeResource(ResourceId* self)
 	{
 		// Native initialization of the resource is left to InitializeResourceId.
-		Module1.InitializeResourceId(A_0);
+		Module1.InitializeResourceId(self);
 	}
 }

@@ -124,7 +124,7 @@ internal partial class Module1
     internal unsafe static char* CopyBstr(ATL.CComBSTR* self)
     {
         ulong bstr = (ulong)(*(long*)self);
-        if (bstr == 0UL == true)
+        if (bstr == 0UL)
         {
             return null;
         }
@@ -141,7 +141,7 @@ internal partial class Module1
     {
         // True only when the stored BSTR pointer is null. A non-null string of length zero counts
         // as not empty.
-        return (*(long*)self == 0) == true;
+        return *(long*)self == 0;
     }
 
     internal unsafe static int CopyVariant(ATL.CComVariant* self, tagVARIANT* pSrc)
@@ -311,7 +311,7 @@ internal partial class Module1
     internal unsafe static ulong* SelectMax(ulong* _Left, ulong* _Right)
     {
         ulong* result;
-        if ((ulong)(*(long*)_Left) >= (ulong)(*(long*)_Right))
+        if (*_Left >= *_Right)
         {
             result = _Left;
         }
@@ -690,17 +690,7 @@ internal partial class Module1
     [return : MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasValue(std.pd* self)
     {
-        byte flag;
-        if (*(long*)self == 0)
-        {
-            flag = 0;
-        }
-        else
-        {
-            flag = 1;
-        }
-        byte hasValue = flag;
-        return hasValue != 0;
+        return *(long*)self != 0;
     }
 
     internal unsafe static OnDetachedField.OnDetachedFieldConcept* Get(std.pd* self)
@@ -731,7 +721,7 @@ internal partial class Module1
     internal unsafe static ulong* SelectMin(ulong* _Left, ulong* _Right)
     {
         ulong* result;
-        if ((ulong)(*(long*)_Right) >= (ulong)(*(long*)_Left))
+        if (*_Right >= *_Left)
         {
             result = _Left;
         }
@@ -882,9 +872,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static sbyte* AllocateForCapacity(std.CharAllocator* _Al, ulong* _Capacity)
     {
-        *(long*)_Capacity = *(long*)_Capacity + 1;
-        void* block = AllocateBlock((ulong)(*(long*)_Capacity));
-        *(long*)_Capacity = *(long*)_Capacity + -1;
+        *_Capacity = *_Capacity + 1;
+        void* block = AllocateBlock(*_Capacity);
+        *_Capacity = *_Capacity - 1;
         return (sbyte*)block;
     }
 
@@ -911,8 +901,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static char* AllocateForCapacity(std.WideCharAllocator* _Al, ulong* _Capacity)
     {
-        *(long*)_Capacity = *(long*)_Capacity + 1;
-        ulong count = (ulong)(*(long*)_Capacity);
+        *_Capacity = *_Capacity + 1;
+        ulong count = *_Capacity;
         // Counts above long.MaxValue would wrap when doubled to a byte count, so they go to
         // ThrowBadArrayNewLength before the multiplication.
         if (count > 9223372036854775807UL)
@@ -920,7 +910,7 @@ internal partial class Module1
             ThrowBadArrayNewLength();
         }
         void* block = AllocateBlock(count * 2UL);
-        *(long*)_Capacity = *(long*)_Capacity + -1;
+        *_Capacity = *_Capacity - 1;
         return (char*)block;
     }
 
@@ -1073,7 +1063,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* AllocateCount(std.CharAllocator* _Al, ulong* _Count)
     {
-        return (sbyte*)AllocateBlock((ulong)(*(long*)_Count));
+        return (sbyte*)AllocateBlock(*_Count);
     }
 
     internal unsafe static sbyte** AddressOf(sbyte** _Val)
@@ -1098,7 +1088,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static char* AllocateCount(std.WideCharAllocator* _Al, ulong* _Count)
     {
-        ulong count = (ulong)(*(long*)_Count);
+        ulong count = *_Count;
         if (count > 9223372036854775807UL)
         {
             ThrowBadArrayNewLength();
@@ -1236,7 +1226,7 @@ internal partial class Module1
     internal unsafe static void ToManagedCameraInfo(CameraInfoHandle* nativeObj, ref CameraInfoProxy managedObj)
     {
         ulong address = (ulong)(*(long*)nativeObj);
-        if (address == 0UL == true)
+        if (address == 0UL)
         {
             managedObj = null;
         }
@@ -1282,13 +1272,12 @@ internal partial class Module1
             {
                 return;
             }
-            if (convParam.Option == (ManagedProxyToNativeOption)1)
+            if (convParam.Option == ManagedProxyToNativeOption.PassNullToNative)
             {
                 *(long*)nativeObj = 0;
                 return;
             }
-            string function = "APICurveNodeProxyTypeConverter::ManagedToNative";
-            throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APICurveNodeProxyTypeConverter.h", 79, function), convParam.ArgName, convParam.ToString());
+            throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APICurveNodeProxyTypeConverter.h", 79, "APICurveNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
         }
         *(long*)nativeObj = (long)managedObj.getNativeObjectAsCurveNode();
     }
@@ -1319,13 +1308,12 @@ internal partial class Module1
             {
                 return;
             }
-            if (convParam.Option == (ManagedProxyToNativeOption)1)
+            if (convParam.Option == ManagedProxyToNativeOption.PassNullToNative)
             {
                 *(long*)nativeObj = 0;
                 return;
             }
-            string function = "APIADocumentProxyTypeConverter::ManagedToNative";
-            throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APIADocumentProxyTypeConverter.h", 79, function), convParam.ArgName, convParam.ToString());
+            throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APIADocumentProxyTypeConverter.h", 79, "APIADocumentProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
         }
         *(long*)nativeObj = (long)managedObj.getNativeObjectAsADocument();
     }
@@ -1349,13 +1337,12 @@ internal partial class Module1
             {
                 return;
             }
-            if (convParam.Option == (ManagedProxyToNativeOption)1)
+            if (convParam.Option == ManagedProxyToNativeOption.PassNullToNative)
             {
                 *(long*)nativeObj = 0;
                 return;
             }
-            string function = "APIDBViewProxyTypeConverter::ManagedToNative";
-            throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APIDBViewProxyTypeConverter.h", 79, function), convParam.ArgName, convParam.ToString());
+            throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APIDBViewProxyTypeConverter.h", 79, "APIDBViewProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
         }
         *(long*)nativeObj = (long)managedObj.getNativeObjectAsDBView();
     }

@@ -25,8 +25,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APISubelementProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APISubelementProxyTypeConverter.h", 82, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APISubelementProxyTypeConverter.h", 82, "APISubelementProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -48,8 +47,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APISurfaceProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Foundation\\GeomUtilAPI\\inc\\APISurfaceProxyTypeConverter.h", 72, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Foundation\\GeomUtilAPI\\inc\\APISurfaceProxyTypeConverter.h", 72, "APISurfaceProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -61,7 +59,7 @@ internal partial class Module1
     /// The owned flag goes straight to the proxy, so whoever calls this decides whether the proxy
     /// is responsible for the native node.
     /// </summary>
-    internal static unsafe object FaceDetailNodeProxy_FaceDetailNode_Creator(FaceDetailNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.FaceDetailNodeProxy(pNativeObj, owned);
+    internal static unsafe object FaceDetailNodeProxy_FaceDetailNode_Creator(FaceDetailNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.FaceDetailNodeProxy(pNativeObj, owned);
 
     /// <summary>
     /// Follows the same null rules as the other ToNative converters. Only the type and the reported
@@ -79,8 +77,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIFaceEdgeNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIFaceEdgeNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIFaceEdgeNodeProxyTypeConverter.h", 79, "APIFaceEdgeNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -88,9 +85,9 @@ internal partial class Module1
             *(long*)nativeObj = (long)managedObj.getNativeObjectAsFaceEdgeNode();
     }
 
-    internal static unsafe object FaceEdgeNodeProxy_FaceEdgeNode_Creator(FaceEdgeNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy(pNativeObj, owned);
+    internal static unsafe object FaceEdgeNodeProxy_FaceEdgeNode_Creator(FaceEdgeNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object FaceNodeProxy_FaceNode_Creator(FaceNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.FaceNodeProxy(pNativeObj, owned);
+    internal static unsafe object FaceNodeProxy_FaceNode_Creator(FaceNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.FaceNodeProxy(pNativeObj, owned);
 
     internal static unsafe void FaceSilhouetteNodeToNative(Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy managedObj, FaceSilhouetteNode** nativeObj, ManagedProxyToNativeParameter convParam)
     {
@@ -102,8 +99,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIFaceSilhouetteNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIFaceSilhouetteNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIFaceSilhouetteNodeProxyTypeConverter.h", 79, "APIFaceSilhouetteNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -111,9 +107,9 @@ internal partial class Module1
             *(long*)nativeObj = (long)managedObj.getNativeObjectAsFaceSilhouetteNode();
     }
 
-    internal static unsafe object FaceSilhouetteNodeProxy_FaceSilhouetteNode_Creator(FaceSilhouetteNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy(pNativeObj, owned);
+    internal static unsafe object FaceSilhouetteNodeProxy_FaceSilhouetteNode_Creator(FaceSilhouetteNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object GroupNodeProxy_GroupNode_Creator(GroupNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.GroupNodeProxy(pNativeObj, owned);
+    internal static unsafe object GroupNodeProxy_GroupNode_Creator(GroupNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.GroupNodeProxy(pNativeObj, owned);
 
     internal static unsafe void InstanceNodeToNative(Autodesk.Revit.Proxy.DB.InstanceNodeProxy managedObj, InstanceNode** nativeObj, ManagedProxyToNativeParameter convParam)
     {
@@ -125,8 +121,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIInstanceNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIInstanceNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIInstanceNodeProxyTypeConverter.h", 79, "APIInstanceNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -144,8 +139,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APILightNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APILightNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APILightNodeProxyTypeConverter.h", 79, "APILightNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -160,7 +154,7 @@ internal partial class Module1
     internal static unsafe void LineSegmentFromNative(LineSegment* nativeObj, ref Autodesk.Revit.Proxy.DB.LineSegmentProxy managedObj)
     {
         if (nativeObj == null)
-            managedObj = (Autodesk.Revit.Proxy.DB.LineSegmentProxy)null;
+            managedObj = null;
         else
             managedObj = new Autodesk.Revit.Proxy.DB.LineSegmentProxy(nativeObj, false);
     }
@@ -179,8 +173,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APILineSegmentProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APILineSegmentProxyTypeConverter.h", 75, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APILineSegmentProxyTypeConverter.h", 75, "APILineSegmentProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -198,8 +191,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APILinkNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APILinkNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APILinkNodeProxyTypeConverter.h", 79, "APILinkNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -217,8 +209,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIPointNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIPointNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIPointNodeProxyTypeConverter.h", 79, "APIPointNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -236,8 +227,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIPolylineNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIPolylineNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIPolylineNodeProxyTypeConverter.h", 79, "APIPolylineNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -252,7 +242,7 @@ internal partial class Module1
     internal static unsafe void PolylineSegmentsFromNative(PolylineSegments* nativeObj, ref Autodesk.Revit.Proxy.DB.PolylineSegmentsProxy managedObj)
     {
         if (nativeObj == null)
-            managedObj = (Autodesk.Revit.Proxy.DB.PolylineSegmentsProxy)null;
+            managedObj = null;
         else
             managedObj = new Autodesk.Revit.Proxy.DB.PolylineSegmentsProxy(nativeObj, false);
     }
@@ -267,8 +257,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIPolylineSegmentsProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIPolylineSegmentsProxyTypeConverter.h", 75, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIPolylineSegmentsProxyTypeConverter.h", 75, "APIPolylineSegmentsProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -290,8 +279,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIPolymeshTopologyProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Foundation\\GeomUtilAPI\\inc\\APIPolymeshTopologyProxyTypeConverter.h", 75, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Foundation\\GeomUtilAPI\\inc\\APIPolymeshTopologyProxyTypeConverter.h", 75, "APIPolymeshTopologyProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -309,8 +297,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APIRPCNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIRPCNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APIRPCNodeProxyTypeConverter.h", 79, "APIRPCNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -328,8 +315,7 @@ internal partial class Module1
                     *(long*)nativeObj = 0L;
                 else
                 {
-                    string functionName = "APISolidNodeProxyTypeConverter::ManagedToNative";
-                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APISolidNodeProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Interface\\InterfaceUtilAPI\\inc\\APISolidNodeProxyTypeConverter.h", 79, "APISolidNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -390,9 +376,9 @@ internal partial class Module1
         DestructLineProperties(target);
         // 56 is the byte size handed to sized delete. It must equal the native object's size, or
         // the allocator gets a size that does not match the block.
-        if (((int)flags & 1) != 0)
-            delete((void*)target, 56UL);
-        return (void*)target;
+        if ((flags & 1) != 0)
+            delete(target, 56UL);
+        return target;
     }
 
     /// <summary>
@@ -401,9 +387,9 @@ internal partial class Module1
     internal static unsafe void* DeleteLineSegment(LineSegment* target, uint flags)
     {
         DestructLineSegment(target);
-        if (((int)flags & 1) != 0)
-            delete((void*)target, 136UL);
-        return (void*)target;
+        if ((flags & 1) != 0)
+            delete(target, 136UL);
+        return target;
     }
 
     /// <summary>
@@ -412,9 +398,9 @@ internal partial class Module1
     internal static unsafe void* DeletePolylineSegments(PolylineSegments* target, uint flags)
     {
         DestructPolylineSegments(target);
-        if (((int)flags & 1) != 0)
-            delete((void*)target, 120UL);
-        return (void*)target;
+        if ((flags & 1) != 0)
+            delete(target, 120UL);
+        return target;
     }
 
     internal static void CreateModelExportContextBridge() => Autodesk.Revit.Proxy.DB.IModelExportContextBridgeCreator.create();
@@ -447,9 +433,9 @@ internal partial class Module1
     /// <summary>
     /// The owned flag is passed through unchanged, as in the other creators.
     /// </summary>
-    internal static unsafe object InstanceNodeProxy_InstanceNode_Creator(InstanceNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.InstanceNodeProxy(pNativeObj, owned);
+    internal static unsafe object InstanceNodeProxy_InstanceNode_Creator(InstanceNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.InstanceNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object LightNodeProxy_LightNode_Creator(LightNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.LightNodeProxy(pNativeObj, owned);
+    internal static unsafe object LightNodeProxy_LightNode_Creator(LightNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.LightNodeProxy(pNativeObj, owned);
 
     /// <summary>
     /// A null pointer gives a null proxy. Otherwise the proxy is built with false for ownership.
@@ -457,36 +443,36 @@ internal partial class Module1
     internal static unsafe void LinePropertiesFromNative(LineProperties* nativeObj, ref Autodesk.Revit.Proxy.DB.LinePropertiesProxy managedObj)
     {
         if (nativeObj == null)
-            managedObj = (Autodesk.Revit.Proxy.DB.LinePropertiesProxy)null;
+            managedObj = null;
         else
             managedObj = new Autodesk.Revit.Proxy.DB.LinePropertiesProxy(nativeObj, false);
     }
 
-    internal static unsafe object LinkNodeProxy_LinkNode_Creator(LinkNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.LinkNodeProxy(pNativeObj, owned);
+    internal static unsafe object LinkNodeProxy_LinkNode_Creator(LinkNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.LinkNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object MaterialNodeProxy_MaterialNode_Creator(MaterialNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.MaterialNodeProxy(pNativeObj, owned);
+    internal static unsafe object MaterialNodeProxy_MaterialNode_Creator(MaterialNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.MaterialNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object ModelCurveNodeProxy_ModelCurveNode_Creator(ModelCurveNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.ModelCurveNodeProxy(pNativeObj, owned);
+    internal static unsafe object ModelCurveNodeProxy_ModelCurveNode_Creator(ModelCurveNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.ModelCurveNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object PointNodeProxy_PointNode_Creator(PointNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.PointNodeProxy(pNativeObj, owned);
+    internal static unsafe object PointNodeProxy_PointNode_Creator(PointNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.PointNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object PolylineNodeProxy_PolylineNode_Creator(PolylineNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.PolylineNodeProxy(pNativeObj, owned);
+    internal static unsafe object PolylineNodeProxy_PolylineNode_Creator(PolylineNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.PolylineNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object RPCNodeProxy_RPCNode_Creator(RPCNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.RPCNodeProxy(pNativeObj, owned);
+    internal static unsafe object RPCNodeProxy_RPCNode_Creator(RPCNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.RPCNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object RenderNodeProxy_RenderNode_Creator(RenderNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.RenderNodeProxy(pNativeObj, owned);
+    internal static unsafe object RenderNodeProxy_RenderNode_Creator(RenderNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.RenderNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object SolidNodeProxy_SolidNode_Creator(SolidNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.SolidNodeProxy(pNativeObj, owned);
+    internal static unsafe object SolidNodeProxy_SolidNode_Creator(SolidNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.SolidNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object TextNodeProxy_TextNode_Creator(TextNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.TextNodeProxy(pNativeObj, owned);
+    internal static unsafe object TextNodeProxy_TextNode_Creator(TextNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.TextNodeProxy(pNativeObj, owned);
 
-    internal static unsafe object ViewNodeProxy_ViewNode_Creator(ViewNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => (object)new Autodesk.Revit.Proxy.DB.ViewNodeProxy(pNativeObj, owned);
+    internal static unsafe object ViewNodeProxy_ViewNode_Creator(ViewNode* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) => new Autodesk.Revit.Proxy.DB.ViewNodeProxy(pNativeObj, owned);
 
     /// <summary>
     /// Copies the 32-bit colour value into a new proxy, so later changes to the native value are
     /// not seen. There is no null check, so the pointer must be valid.
     /// </summary>
-    internal static unsafe void ColorFromNative(uint* nativeObj, ref Autodesk.Revit.Proxy.DB.ColorProxy managedObj) => managedObj = new Autodesk.Revit.Proxy.DB.ColorProxy((uint)*nativeObj);
+    internal static unsafe void ColorFromNative(uint* nativeObj, ref Autodesk.Revit.Proxy.DB.ColorProxy managedObj) => managedObj = new Autodesk.Revit.Proxy.DB.ColorProxy(*nativeObj);
 
     /// <summary>
     /// Uses the same flag rule as the other deleters, with a 40-byte sized delete.
@@ -494,9 +480,9 @@ internal partial class Module1
     internal static unsafe void* DeleteCameraInfo(CameraInfo* target, uint flags)
     {
         DestructCameraInfo(target);
-        if (((int)flags & 1) != 0)
-            delete((void*)target, 40UL);
-        return (void*)target;
+        if ((flags & 1) != 0)
+            delete(target, 40UL);
+        return target;
     }
 
     /// <summary>
@@ -550,7 +536,7 @@ internal partial class Module1
     /// Reads one byte, and any nonzero value counts as true. For example, 2 becomes true rather
     /// than being rejected.
     /// </summary>
-    internal static unsafe void BoolFromNative(bool* nativeObj, ref bool managedObj) => managedObj = (uint)*(byte*)nativeObj > 0U;
+    internal static unsafe void BoolFromNative(bool* nativeObj, ref bool managedObj) => managedObj = *(byte*)nativeObj != 0;
 
     /// <summary>
     /// convParam is ignored, because a bool has no null case to check.
@@ -639,7 +625,7 @@ internal partial class Module1
     internal static unsafe void NurbsSurfaceDataFromNative(NurbsSurfaceDataHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.NurbsSurfaceDataProxy managedObj)
     {
         if (*(long*)nativeObj == 0L)
-            managedObj = (Autodesk.Revit.Proxy.DB.NurbsSurfaceDataProxy)null;
+            managedObj = null;
         else
             WrapNurbsSurfaceData(nativeObj, ref managedObj);
     }

@@ -47,9 +47,9 @@ private void ReleaseAndSuppressFinalize()
     /// Each branch runs base.Dispose in finally, so the base wrapper still releases even if this
     /// class's cleanup throws.
     /// </summary>
-    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
      {
-       if (A_0)
+       if (disposing)
        {
          try
          {

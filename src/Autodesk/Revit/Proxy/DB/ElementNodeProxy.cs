@@ -51,9 +51,9 @@ private void ReleaseAndSuppressFinalize()
     /// The base wrapper's Dispose sits in finally, so a throwing override here cannot leak the
     /// native node.
     /// </summary>
-    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
      {
-       if (A_0)
+       if (disposing)
        {
          try
          {

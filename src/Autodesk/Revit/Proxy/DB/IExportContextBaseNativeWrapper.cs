@@ -54,9 +54,9 @@ private void ReleaseAndSuppressFinalize()
     /// Release runs first, then the export context base disposes in finally, so the base always
     /// gets to release its native pointer.
     /// </summary>
-    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
      {
-       if (A_0)
+       if (disposing)
        {
          try
          {

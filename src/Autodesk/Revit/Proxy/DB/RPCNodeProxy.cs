@@ -49,9 +49,9 @@ private void ReleaseAndSuppressFinalize()
     /// <summary>
     /// The finally blocks keep the chain intact, so the content node base always gets Dispose.
     /// </summary>
-    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
      {
-       if (A_0)
+       if (disposing)
        {
          try
          {

@@ -51,9 +51,9 @@ private void ReleaseAndSuppressFinalize()
     /// Disposing true releases and suppresses finalization; false is the finalizer path and only
     /// releases. Base dispose runs either way.
     /// </summary>
-    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
      {
-       if (A_0)
+       if (disposing)
        {
          try
          {
