@@ -823,8 +823,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This limit differs by one from the std.WideString limit below. Each container type keeps its own
-    /// bound.
+    /// This limit differs by one from the std.WideString limit below. Each container type keeps its
+    /// own bound.
     /// </summary>
     internal unsafe static ulong MaxSize(std.NarrowString* self)
     {
