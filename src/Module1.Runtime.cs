@@ -828,7 +828,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ulong MaxSize(std.NarrowString* self)
     {
-        return 9223372036854775807UL;
+        return long.MaxValue;
     }
 
     [global::System.Runtime.CompilerServices.SpecialName]
@@ -905,7 +905,7 @@ internal partial class Module1
         ulong count = *_Capacity;
         // Counts above long.MaxValue would wrap when doubled to a byte count, so they go to
         // ThrowBadArrayNewLength before the multiplication.
-        if (count > 9223372036854775807UL)
+        if (count > long.MaxValue)
         {
             ThrowBadArrayNewLength();
         }
@@ -942,7 +942,7 @@ internal partial class Module1
 
     internal static long MaxDifference()
     {
-        return 9223372036854775807L;
+        return long.MaxValue;
     }
 
     internal unsafe static std.sh* AddressOf(std.sh* _Val)
@@ -1007,7 +1007,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ulong AllocatorMaxSize(std.CharAllocator* allocator)
     {
-        return 18446744073709551615 /* 0xFFFFFFFFFFFFFFFF */;
+        return ulong.MaxValue;
     }
 
     internal unsafe static std.WideCharAllocator* GetAllocatorConst(std.WideString* self)
@@ -1089,7 +1089,7 @@ internal partial class Module1
     internal unsafe static char* AllocateCount(std.WideCharAllocator* _Al, ulong* _Count)
     {
         ulong count = *_Count;
-        if (count > 9223372036854775807UL)
+        if (count > long.MaxValue)
         {
             ThrowBadArrayNewLength();
         }
@@ -1147,7 +1147,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ulong AllocatorMaxSize(std.WideCharAllocator* allocator)
     {
-        return 9223372036854775807UL;
+        return long.MaxValue;
     }
 
     internal unsafe static void CopyCharacter(sbyte* _Left, sbyte* _Right)
@@ -1189,7 +1189,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static char* Allocate(std.WideCharAllocator* self, ulong _Count)
     {
-        if (_Count > 9223372036854775807UL)
+        if (_Count > long.MaxValue)
         {
             ThrowBadArrayNewLength();
         }
@@ -1207,7 +1207,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong GetWideByteCount(ulong _Count)
     {
-        if (_Count > 9223372036854775807UL)
+        if (_Count > long.MaxValue)
         {
             ThrowBadArrayNewLength();
         }
