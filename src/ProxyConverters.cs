@@ -186,8 +186,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// ElementIdListToNative: the handle takes a new native vector (first, last, end) of the ids in
-    /// order; the native side owns it afterwards.
+    /// The handle takes a new native vector (first, last, end) of the ids in order; the native side
+    /// owns it afterwards.
     /// </summary>
     internal static unsafe void ElementIdListToNative(ref IList<ElementIdProxy> managedObj, ElementIdArrayHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr proxyTypeTag)
     {
@@ -208,8 +208,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// ExportContextBaseToNative: the handle holds a GC handle to the managed context, which the
-    /// native side reaches with GetGcHandleTarget.
+    /// The handle holds a GC handle to the managed context, which the native side reaches with
+    /// GetGcHandleTarget.
     /// </summary>
     internal static unsafe void ExportContextBaseToNative(ref IExportContextBase managedObj, ExportContextHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner proxyTypeTag)
     {
